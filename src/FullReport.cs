@@ -44,7 +44,6 @@ namespace vgd_calc
             this.reportViewer1.LocalReport.SetParameters(parameters);
         }
 
-        int refresh;
         public int REFRESH
         {
             set
